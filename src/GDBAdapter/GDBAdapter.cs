@@ -47,6 +47,13 @@ namespace GDBAdapter {
 			disposed = false;
 	    }
 
+	    /// <summary>
+	    /// Creates the debugger's variable object for an expression in the selected frame.
+	    /// </summary>
+	    public VariableObject(DebuggedProcess debuggedProcess, string expression)
+		: this(debuggedProcess, "*", expression, debuggedProcess._gdbSession.VarCreate("-", "*", expression)) {
+	    }
+
 	    public void Dispose() {
 	        cleanup();
 		GC.SuppressFinalize(this);
@@ -605,6 +612,49 @@ namespace Closures {
 				// including its own "name".
 				return new GDBAdapter.VariableObject(owner.debuggedProcess, "*", map["exp"].String, map);
 			}
+		}
+
+		/// <summary>
+		/// The frames from this level to the stack's depth, each with its frame map and its
+		/// arguments and locals as variable objects, read as the sequence is enumerated.
+		/// </summary>
+		[Serializable]
+		internal class FrameContextSequence : IEnumerable<GDBAdapter.FrameContext>, IEnumerator<GDBAdapter.FrameContext> {
+			public GDBAdapter.DebuggedProcess @this;
+			public int level;
+			public IEnumerator<int> levels;
+			public int pc;
+			public GDBAdapter.FrameContext current;
+			internal FrameContextSequence(GDBAdapter.DebuggedProcess @this, int level, IEnumerator<int> levels, int pc, GDBAdapter.FrameContext current) {
+				this.@this = @this;
+				this.level = level;
+				this.levels = levels;
+				this.pc = pc;
+				this.current = current;
+			}
+			public bool MoveNext() {
+				GDBAdapter.GDBSession session = @this._gdbSession;
+				if (pc == 0) {
+					levels = Enumerable.Range(level, Math.Max(0, session.StackInfoDepth() - level)).GetEnumerator();
+					pc = 1;
+				}
+				if (pc == 1 && levels.MoveNext()) {
+					session.StackSelectFrame(levels.Current);
+					current = new GDBAdapter.FrameContext(session.StackInfoFrame(),
+						@this.GetVariables(session.StackListArguments(levels.Current)), @this.GetVariables(session.StackListLocals()));
+					return true;
+				}
+				pc = 2;
+				return false;
+			}
+			public GDBAdapter.FrameContext Current { get { return current; } }
+			object System.Collections.IEnumerator.Current { get { return current; } }
+			public void Reset() { throw new NotSupportedException(); }
+			public void Dispose() { pc = 2; }
+			public IEnumerator<GDBAdapter.FrameContext> GetEnumerator() {
+				return pc == 0 ? this : new FrameContextSequence(@this, level, null, 0, null);
+			}
+			System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
 		}
 
 		[Serializable]

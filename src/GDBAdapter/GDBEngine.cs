@@ -1,4 +1,5 @@
 using System;
+using Microsoft.FSharp.Collections;
 
 namespace GDBAdapter
 {
@@ -21,6 +22,22 @@ namespace GDBAdapter
 			this._loadOrder = loadOrder;
 			this._symbolPath = "";
 	        this._symbolsLoaded = true;
+	    }
+	    /// <summary>
+	    /// A module from a library-loaded record: its name is the record's id, its symbols come
+	    /// from host-name, and its first address range gives base and size when it fits 32 bits.
+	    /// </summary>
+	    public DebuggedModule(Map<string, MIAst.Value> library) : this(0, 0, library["id"].String, 1) {
+			if (library.ContainsKey("host-name")) this._symbolPath = library["host-name"].String;
+			if (library.ContainsKey("symbols-loaded")) this._symbolsLoaded = library["symbols-loaded"].String == "1";
+			if (library.ContainsKey("ranges") && !library["ranges"].List.IsEmpty) {
+				var range = library["ranges"].List.Head;
+				ulong from = Convert.ToUInt64(range["from"].String, 16), to = Convert.ToUInt64(range["to"].String, 16);
+				if (to <= uint.MaxValue) {
+					this._baseAddress = (uint)from;
+					this._size = (uint)(to - from);
+				}
+			}
 	    }
     public uint BaseAddress {
         get { return _baseAddress; }

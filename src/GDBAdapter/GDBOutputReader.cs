@@ -27,8 +27,22 @@ namespace GDBAdapter {
       this.resultQ = new MsgQ<MIAst.ResultRecord>();
       this.obQ = new MsgQ<MIAst.OutOfBandRecord>();
       this.completed = false;
-      this.worker.DoWork += (sender, args) => new Closures.GdbMiHelpers.OutputReaderWork(this).Invoke(args);
-      this.worker.RunWorkerCompleted += (sender, args) => new Closures.GdbMiHelpers.CompletedFlagSetter(this).Invoke(args);
+      this.worker.DoWork += (sender, args) => new Closures.GdbMiHelpers.OutputReaderWork { @this = this }.Invoke(args);
+      this.worker.RunWorkerCompleted += (sender, args) => new Closures.GdbMiHelpers.CompletedFlagSetter { @this = this }.Invoke(args);
+    }
+
+    /// <summary>
+    /// Reads and traces the debugger's startup output up to its first prompt, or to the end of
+    /// its output.
+    /// </summary>
+    public void WaitForPrompt() {
+      string line;
+      do {
+        line = this.gdbProcess.StandardOutput.ReadLine();
+        if (line != null) {
+          GDBAdapter.Log.GDBTrace.Invoke(line);
+        }
+      } while (line != null && !line.StartsWith("(gdb)"));
     }
 
     public void Start() {

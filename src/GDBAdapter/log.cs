@@ -94,3 +94,40 @@ namespace GDBAdapter {
 	}
     }
 }
+
+namespace Closures {
+    internal static class LogHub {
+	/// <summary>
+	/// The trace goes to GDBAdapter.log in the temp folder, and only when that file exists.
+	/// </summary>
+	internal static readonly GDBAdapter.Logger gdbOutputLogger = new GDBAdapter.Logger(Path.Combine(Path.GetTempPath(), "GDBAdapter.log"));
+
+	internal static readonly FastFunc<string, Unit> gdbTracer = FastFunc<string, Unit>.FromConverter(
+	    text => gdbOutputLogger.Printfn<string>(new PrintfFormat<FastFunc<string, Unit>, TextWriter, Unit, Unit>("%s")).Invoke(text));
+
+	/// <summary>
+	/// Formats with fmt and writes the text as one line of the logger's file.
+	/// </summary>
+	internal static FastFunc<a, Unit> bprintf<a>(GDBAdapter.Logger logger, PrintfFormat<FastFunc<a, Unit>, TextWriter, Unit, Unit> fmt, Unit unitVar) {
+	    return Write<a>(logger, fmt, true);
+	}
+
+	/// <summary>
+	/// Formats with fmt and writes the text to the logger's file without ending the line.
+	/// </summary>
+	internal static FastFunc<a, Unit> kbprintf<a>(GDBAdapter.Logger logger, PrintfFormat<FastFunc<a, Unit>, TextWriter, Unit, Unit> fmt, Unit unitVar) {
+	    return Write<a>(logger, fmt, false);
+	}
+
+	static FastFunc<a, Unit> Write<a>(GDBAdapter.Logger logger, PrintfFormat<FastFunc<a, Unit>, TextWriter, Unit, Unit> fmt, bool newLine) {
+	    return Printf.ksprintf<Unit, FastFunc<a, Unit>>(FastFunc<string, Unit>.FromConverter(text => {
+		if (logger.textwriter != null) {
+		    lock (logger.textwriter) {
+			if (newLine) logger.textwriter.Value.WriteLine(text); else logger.textwriter.Value.Write(text);
+		    }
+		}
+		return null;
+	    }), new PrintfFormat<FastFunc<a, Unit>, Unit, string, Unit>(fmt.Value));
+	}
+    }
+}
