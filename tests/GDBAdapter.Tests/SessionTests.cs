@@ -213,3 +213,22 @@ namespace GDBAdapter.Tests
         }
     }
 }
+
+namespace GDBAdapter.Tests
+{
+    public class VariableRulesTests
+    {
+        static VariableInformation Variable(string value)
+        {
+            var done = (MIAst.ResultRecord._Done)((MIAst.MIOutput._Result)ParserTests.Parse("^done,name=\"var1\",numchild=\"0\",value=\"" + value + "\",type=\"int *\"")).result1;
+            return new VariableObject(null, "*", "p", done.done1);
+        }
+
+        [Fact]
+        public void AddressIsTheFirstNumberOfTheValue()
+        {
+            Assert.Equal(new uint[] { 8000, 42, 0, 0 }, new[] { "(int *) 0x1f40", "42 'x'", "none", "0x1ffffffff" }.Select(v => Variable(v).m_address));
+            Assert.Throws<Microsoft.FSharp.Core.FailureException>(() => new VariableObject(null, "*", "p", Microsoft.FSharp.Collections.Map<string, MIAst.Value>.Empty));
+        }
+    }
+}
