@@ -63,10 +63,12 @@ class Program : IEngineCallback
         process.StackSelectFrame(process.GetThreadContext(IntPtr.Zero));
     }
 
-    static void Show(string kind, VariableInformation variable, string indent)
+    /// <summary>Shows a variable and its children, two levels deep: a type may refer to itself.</summary>
+    static void Show(string kind, VariableInformation variable, string indent, int depth = 2)
     {
         Console.WriteLine(">> {0}{1} {2} : {3} = {4}", indent, kind, variable.m_name, variable.m_typeName, variable.m_value.Split('\0')[0]);
-        foreach (var child in variable.children ?? new VariableInformation[0]) Show("child", child, indent + "   ");
+        if (depth > 0)
+            foreach (var child in variable.children ?? new VariableInformation[0]) Show("child", child, indent + "   ", depth - 1);
     }
 
     /// <summary>Drops the library's echo of the empty records it gets while nothing happens.</summary>

@@ -37,8 +37,9 @@ serial)
     sleep 1
     cd "$(dirname "$program")"
     rm -f "\\\\.\\$4"
-    # socat reads a backslash as an escape, so each one is doubled
-    socat "PTY,link=\\\\\\\\.\\\\$4,rawer" TCP:127.0.0.1:60892 >/dev/null 2>&1 &
+    # socat reads a backslash as an escape, so each one is doubled; with wait-slave it ends when gdb
+    # closes the pty, and so gdbserver sees the session end
+    socat "PTY,link=\\\\\\\\.\\\\$4,rawer,wait-slave" TCP:127.0.0.1:60892 >/dev/null 2>&1 &
     ;;
 *)
     echo "usage: $0 gateway PROGRAM.elf | $0 serial PROGRAM.elf COMn COMm" >&2

@@ -297,13 +297,9 @@ public static class MILexer
 			return MIParser.token.get_uniq_RSQUARE();
 		case 13:
 			return MIParser.token.get_uniq_NL();
-		// Trim strips every leading and trailing quote, including a quote that ends the string's
-		// own contents.
+		// The text between the opening and the closing quote.
 		case 14:
-			return new MIParser.token._CSTRING(Encoding.ASCII.GetString(lexbuf.Lexeme, 0, lexbuf.Lexeme.Length).Trim(new char[]
-				{
-					'"'
-				}));
+			return new MIParser.token._CSTRING(Encoding.ASCII.GetString(lexbuf.Lexeme, 1, lexbuf.Lexeme.Length - 2));
 		// Words listed in idsMap become keyword tokens, and any other word becomes an ID token
 		// holding its text.
 		case 15:

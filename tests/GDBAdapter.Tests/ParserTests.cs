@@ -54,6 +54,7 @@ namespace GDBAdapter.Tests
                 new[] { "^running", "^connected", "^exit", "^error,\"failed\"" }.Select(line => Result(line).String));
             Assert.Contains("-var-create: unable to create variable object", Result("^error,msg=\"-var-create: unable to create variable object\"").String);
             Assert.Empty(((MIAst.ResultRecord._Done)Result("^done")).done1);
+            Assert.Equal("0x400860 \\\"first\\\"", Result("^done,value=\"0x400860 \\\"first\\\"\"")["value"].String);
             Assert.Equal(new[] { "Reading symbols\\n", "target", "log" }, new[] { "~\"Reading symbols\\n\"", "@\"target\"", "&\"log\"" }.Select(line => OutOfBand(line).String));
             var records = new[] {
                 "*stopped", "*running,thread-id=\"all\"", "+stopped,reason=\"x\"", "=thread-created,id=\"1\",group-id=\"i1\"",
