@@ -66,7 +66,7 @@ class Program : IEngineCallback
     /// <summary>Shows a variable and its children, two levels deep: a type may refer to itself.</summary>
     static void Show(string kind, VariableInformation variable, string indent, int depth = 2)
     {
-        Console.WriteLine(">> {0}{1} {2} : {3} = {4}", indent, kind, variable.m_name, variable.m_typeName, variable.m_value.Split('\0')[0]);
+        Console.WriteLine(">> {0}{1} {2} : {3} = {4}", indent, kind, variable.m_name, variable.m_typeName, variable.m_value);
         if (depth > 0)
             foreach (var child in variable.children ?? new VariableInformation[0]) Show("child", child, indent + "   ", depth - 1);
     }

@@ -55,9 +55,10 @@ namespace Closures {
 
 	    public override bool Invoke (string x) {
 		// Opens the "#\Control" subkey; an interface lacking it counts as not linked.
-		var control = deviceClasses.OpenSubKey (x + "\\#\\Control");
-		if (control != null) {
-		    return string.Equals (control.GetValue ("Linked").ToString (), "1");
+		using (var control = deviceClasses.OpenSubKey (x + "\\#\\Control")) {
+		    if (control != null) {
+			return string.Equals (control.GetValue ("Linked").ToString (), "1");
+		    }
 		}
 		return false;
 	    }
@@ -73,7 +74,9 @@ namespace Closures {
 	    public override string Invoke (string x) {
 		// Yields the device instance path, e.g. "USB\VID_xxxx&PID_yyyy\...", later used under the
 		// Enum key.
-		return deviceClasses.OpenSubKey (x).GetValue ("DeviceInstance").ToString ();
+		using (var key = deviceClasses.OpenSubKey (x)) {
+		    return key.GetValue ("DeviceInstance").ToString ();
+		}
 	    }
 	}
 
@@ -91,19 +94,19 @@ namespace Closures {
 	    }
 
 	    public override PortDetails Invoke (string x) {
-		var enumKey = Registry.LocalMachine
-		    .OpenSubKey (@"SYSTEM\CurrentControlSet\Enum\" + x);
-		var parameters = enumKey.OpenSubKey ("Device Parameters");
-
-		// Splitting on '&' and '\' puts vid at index 1, pid at 2 and the instance id at 5 for an
-		// instance path with that many parts; shorter paths get "" for the missing fields.
-		var vpid = x.Split (new char [] { '&', '\\' });
-		return new PortDetails
-		    (FieldOrEmpty(vpid, 1),
-			FieldOrEmpty(vpid, 2),
-			FieldOrEmpty(vpid, 5),
-			parameters.GetValue ("PortName").ToString (),
-			enumKey.GetValue ("DeviceDesc").ToString ());
+		using (var enumKey = Registry.LocalMachine
+		    .OpenSubKey (@"SYSTEM\CurrentControlSet\Enum\" + x))
+		using (var parameters = enumKey.OpenSubKey ("Device Parameters")) {
+		    // Splitting on '&' and '\' puts vid at index 1, pid at 2 and the instance id at 5 for
+		    // an instance path with that many parts; shorter paths get "" for the missing fields.
+		    var vpid = x.Split (new char [] { '&', '\\' });
+		    return new PortDetails
+			(FieldOrEmpty(vpid, 1),
+			    FieldOrEmpty(vpid, 2),
+			    FieldOrEmpty(vpid, 5),
+			    parameters.GetValue ("PortName").ToString (),
+			    enumKey.GetValue ("DeviceDesc").ToString ());
+		}
 	    }
 	}
 

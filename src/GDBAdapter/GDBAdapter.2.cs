@@ -529,6 +529,7 @@ namespace GDBAdapter
             Log.GDBTrace.Invoke(process.StandardOutput.ReadLine());
             Log.GDBTrace.Invoke(process.StandardOutput.ReadLine());
             process.WaitForExit();
+            process.Dispose();
             // The fixed pause after the launcher exits gives the target time to come up before the
             // GDB session connects.
             Thread.Sleep(1000);

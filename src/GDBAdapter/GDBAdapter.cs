@@ -169,8 +169,8 @@ namespace GDBAdapter {
 					byte[] bytes = ArrayModule.map<string,byte>(
 						new FrameContextHelpers.StringToByte(),
 						debuggedProcess._gdbSession.DataReadMemory(addr, 200*2));
-					// AECHAR data is decoded as UTF-16 little-endian.
-					_value = Encoding.Unicode.GetString(bytes);
+					// AECHAR data is decoded as UTF-16 little-endian, up to its terminating null.
+					_value = Encoding.Unicode.GetString(bytes).Split('\0')[0];
 				} else if ( _values.ContainsKey("value") && _values["value"].String.Length > 0 ) {
 					 _value = _values["value"].String;
 				} else {
@@ -408,14 +408,14 @@ namespace GDBAdapter {
 			case enum_STEPKIND.STEP_OVER: 
 				_gdbSession.ExecNext(); break;
 			case enum_STEPKIND.STEP_OUT: 
-				// Marked running while "-exec-return" pops frame 0; on success the step is
-				// reported complete right away, without waiting for a stop record.
+				// Marked running while "-exec-finish" runs frame 0 to its return, which its stop
+				// record reports; a finish that fails leaves the target where it was, so the step
+				// is reported complete right away.
 				_gdbSession._isStopped = false;
 				_gdbSession.StackSelectFrame(0);
-				var res = _gdbSession.ExecuteCommand("-exec-return");
-				if (res is MIAst.ResultRecord._Done) {
-					MIAst.ResultRecord._Done sr = (MIAst.ResultRecord._Done)res;
-					OnStepComplete(sr.done1);
+				var res = _gdbSession.ExecuteCommand("-exec-finish");
+				if (res is MIAst.ResultRecord._Error) {
+					OnStepComplete(Map<string,MIAst.Value>.Empty);
 				}
 				break;
 			default:
@@ -555,7 +555,7 @@ namespace GDBAdapter {
 						OnExited();
 					} else if (string.Equals(reason, "breakpoint-hit")) {
 						OnBreakpointHit(stopped);
-					} else if (string.Equals(reason, "end-stepping-range")) {
+					} else if (string.Equals(reason, "end-stepping-range") || string.Equals(reason, "function-finished")) {
 						OnStepComplete(stopped);
 					} else if (string.Equals(reason, "signal-received")) {
 						OnSignalReceived(stopped);
@@ -578,6 +578,7 @@ namespace GDBAdapter {
 
 	internal void cleanup() {
 		if (!disposed) { disposed=true; 
+			_gdbSession.Terminate();
 		}
 	}
 		

@@ -263,6 +263,7 @@ namespace GDBAdapter {
       if (proc.Start()) {
         proc.WaitForExit();
       }
+      proc.Dispose();
     }
 
     public void WaitForInterrupt() {
@@ -285,24 +286,26 @@ namespace GDBAdapter {
 
     public void ExecContinue() {
       // The flag is cleared before the command, so an async stop handled during the call can set
-      // it back to true.
+      // it back to true. The debugger selects the innermost frame again when the target stops.
       this._isStopped = false;
+      this.selectedFrame = 0;
       var record = this.ExecuteCommand("-exec-continue");
     }
 
     public void ExecStep() {
       this._isStopped = false;
+      this.selectedFrame = 0;
       var record = this.ExecuteCommand("-exec-step");
     }
 
     public void ExecNext() {
       this._isStopped = false;
+      this.selectedFrame = 0;
       var record = this.ExecuteCommand("-exec-next");
     }
 
     public MIAst.ResultRecord ExecReturn() {
-      this._isStopped = false;
-      // Return is always issued from the innermost frame.
+      // Return is always issued from the innermost frame; the target stays stopped.
       this.StackSelectFrame(0);
       return this.ExecuteCommand("-exec-return");
     }
@@ -319,7 +322,7 @@ namespace GDBAdapter {
     }
 
     public Map<string, MIAst.Value> VarCreate(string name, string frameAddr, string expression) {
-      var res = this.ExecuteCommand("-var-create " + name + " " + frameAddr + " " + expression);
+      var res = this.ExecuteCommand("-var-create " + name + " " + frameAddr + " " + Quote(expression));
       var done = res as MIAst.ResultRecord._Done;
       var bindings = done != null ? done.done1 : NullVarObject(expression);
       // A done reply without a name is treated the same as a failure.
@@ -333,7 +336,7 @@ namespace GDBAdapter {
 
     public FSharpList<MIAst.Value> VarListChildren(string name) {
       var done = this.ExecuteCommand("-var-list-children " + name) as MIAst.ResultRecord._Done;
-      if (done != null) {
+      if (done != null && done.done1.ContainsKey("children")) {
         return done.done1["children"]["child"].Multi;
       }
       return FSharpList<MIAst.Value>.Empty;
@@ -362,7 +365,7 @@ namespace GDBAdapter {
     }
 
     public string DataEvaluateExpression(string expr) {
-      var done = this.ExecuteCommand("-data-evaluate-expression " + expr) as MIAst.ResultRecord._Done;
+      var done = this.ExecuteCommand("-data-evaluate-expression " + Quote(expr)) as MIAst.ResultRecord._Done;
       if (done != null) {
         if (done.done1.ContainsKey("value")) {
           return done.done1["value"].String;
@@ -370,6 +373,14 @@ namespace GDBAdapter {
         return "No value";
       }
       return "DataEvaluateExpression failed";
+    }
+
+    /// <summary>
+    /// An expression goes as one quoted argument, so one with spaces or quotes reaches the
+    /// debugger whole.
+    /// </summary>
+    internal static string Quote(string text) {
+      return "\"" + text.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
     }
 
     public FSharpList<string> DataListRegisterNames() {

@@ -55,18 +55,24 @@ namespace GDBAdapter.Tests
                 var process = session.Process;
                 var thread = process.GetThreads()[0];
                 process.RemoveBreakpoint(0, "bp");
-                process.Step(thread, (uint)enum_STEPKIND.STEP_OVER, 0);
-                session.Pump("StepComplete");
-                Assert.Equal((uint)TestEnvironment.AddLine + 1, session.Line());
                 process.Step(thread, (uint)enum_STEPKIND.STEP_OUT, 0);
                 session.Pump("StepComplete");
                 Assert.Equal((uint)TestEnvironment.FirstCallLine, session.Line());
                 process.Step(thread, (uint)enum_STEPKIND.STEP_OVER, 0);
                 session.Pump("StepComplete");
                 Assert.Equal((uint)TestEnvironment.SecondCallLine, session.Line());
+                // stepping out ran the rest of add, which returned the sum
+                Assert.Equal("7", process.GetFunctionLocals(process.GetThreadContext(IntPtr.Zero)).Single(v => v.m_name == "total").m_value);
+                // main is the outermost frame: there is nothing to step out of
+                process.Step(thread, (uint)enum_STEPKIND.STEP_OUT, 0);
+                session.Pump("StepComplete");
+                Assert.True(process.IsStopped);
+                Assert.Equal((uint)TestEnvironment.SecondCallLine, session.Line());
                 process.Step(thread, (uint)enum_STEPKIND.STEP_INTO, 0);
                 session.Pump("StepComplete");
                 Assert.Equal("add", process.GetThreadContext(IntPtr.Zero).FunctionName);
+                process.Session.ExecReturn();
+                Assert.True(process.IsStopped);
                 process.Execute(thread);
                 System.Threading.Thread.Sleep(500);
                 Assert.False(process.IsStopped);
@@ -129,6 +135,14 @@ namespace GDBAdapter.Tests
                 Assert.Equal(new[] { "label", "a", "b" }, session.Process.GetFunctionArguments(frames[0]).Select(v => v.m_name));
                 Assert.Equal(new[] { "sum" }, session.Process.GetFunctionLocals(frames[0]).Select(v => v.m_name));
                 Assert.False(session.Process.GetSourceInformation(new FrameContext(), ref document, ref function, ref line, ref arguments, ref locals));
+
+                // gdb selects the innermost frame again when the program stops
+                var gdb = session.Process.Session;
+                gdb.StackSelectFrame(1);
+                gdb.ExecContinue();
+                for (int i = 0; i < 20 && !(gdb.WaitForNextOBRecord(1000) is MIAst.OutOfBandRecord._Stopped); i++) { }
+                gdb.StackSelectFrame(1);
+                Assert.Equal("main", gdb.StackInfoFrame()["func"].String);
             }
         }
 
@@ -145,15 +159,17 @@ namespace GDBAdapter.Tests
                 Assert.Equal("struct point", point.m_typeName);
                 Assert.Equal(new[] { "x int 1", "y int 2" }, point.children.Select(c => c.m_name + " " + c.m_typeName + " " + c.m_value));
                 var greeting = locals.Single(v => v.m_name == "greeting");
-                Assert.StartsWith("hi\0", greeting.m_value);
+                Assert.Equal("hi", greeting.m_value);
                 Assert.Empty(greeting.children);
 
                 var missing = new VariableObject(session.Process, "no_such_variable");
                 Assert.Equal(new[] { "Invalid Expression", "Invalid Expression" }, new[] { ((VariableInformation)missing).m_value, ((VariableInformation)missing).m_typeName });
 
-                var sum = new VariableObject(session.Process, "p.x+p.y");
+                var sum = new VariableObject(session.Process, "p.x + p.y");
                 string name = sum._values["name"].String;
                 Assert.Equal("3", session.Process.Session.VarEvaluateExpression(name));
+                Assert.Empty(session.Process.Session.VarListChildren(name));
+                Assert.Equal("3", session.Process.Session.DataEvaluateExpression("p.x + p.y"));
                 sum.Dispose();
                 Assert.Equal("VarEvaluateExpression failed", session.Process.Session.VarEvaluateExpression(name));
             }
